@@ -1,0 +1,4 @@
+public class Factory
+{
+	public RobotComponentEnum FactoryType;
+}

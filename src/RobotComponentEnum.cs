@@ -1,0 +1,11 @@
+public enum RobotComponentEnum
+{
+	Electronics,
+	Nuclear,
+	Phaser,
+	Missiles,
+	Cannon,
+	Track,
+	Antigave,
+	Bipod,
+}
