@@ -70,15 +70,15 @@ public class GameResources
 	/// <summary>
 	/// Each day gives 5 general, plus 2 per matching factory. Antigave and Bipod gain nothing here.
 	/// </summary>
-	public void AddByDay(IEnumerable<Factory> factory)
+	public void AddByDay(IEnumerable<Factory> factories)
 	{
 		NumGeneral += 5;
-		_resources[RobotComponentEnum.Electronics] += factory.Count(f => f.FactoryType == RobotComponentEnum.Electronics)*2;
-		_resources[RobotComponentEnum.Nuclear] += factory.Count(f => f.FactoryType == RobotComponentEnum.Nuclear)*2;
-		_resources[RobotComponentEnum.Phaser] += factory.Count(f => f.FactoryType == RobotComponentEnum.Phaser)*2;
-		_resources[RobotComponentEnum.Missiles] += factory.Count(f => f.FactoryType == RobotComponentEnum.Missiles)*2;
-		_resources[RobotComponentEnum.Cannon] += factory.Count(f => f.FactoryType == RobotComponentEnum.Cannon)*2;
-		_resources[RobotComponentEnum.Track] += factory.Count(f => f.FactoryType == RobotComponentEnum.Track)*2;
+		_resources[RobotComponentEnum.Electronics] += factories.Count(f => f.FactoryType == RobotComponentEnum.Electronics)*2;
+		_resources[RobotComponentEnum.Nuclear] += factories.Count(f => f.FactoryType == RobotComponentEnum.Nuclear)*2;
+		_resources[RobotComponentEnum.Phaser] += factories.Count(f => f.FactoryType == RobotComponentEnum.Phaser)*2;
+		_resources[RobotComponentEnum.Missiles] += factories.Count(f => f.FactoryType == RobotComponentEnum.Missiles)*2;
+		_resources[RobotComponentEnum.Cannon] += factories.Count(f => f.FactoryType == RobotComponentEnum.Cannon)*2;
+		_resources[RobotComponentEnum.Track] += factories.Count(f => f.FactoryType == RobotComponentEnum.Track)*2;
 	}
 	
 	public int GetResources(RobotComponentEnum resType)
